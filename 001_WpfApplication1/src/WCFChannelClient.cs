@@ -1,0 +1,66 @@
+using System;
+using System.Windows;
+using System.IO;
+using WCFserver;
+using System.Data;
+using System.Runtime.Serialization.Formatters;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using System.ServiceModel.Description;
+using System.Runtime.Serialization.Formatters.Soap;
+using Microsoft.Samples.Channels.ChunkingChannel;
+namespace WpfApplication1
+{
+    public class WCFChannelClient
+    {
+        private TcpChunkingBinding wsbinding;
+        private string _address;
+        public string address { get { return _address; } set { _address = value; } }
+        private IWABB channel;
+        private ChannelFactory<IWABB> factory;
+        public void Start(string addr)
+        {
+          try
+            {
+                wsbinding = new TcpChunkingBinding();
+                address = addr;
+                factory = new ChannelFactory<IWABB>(wsbinding, address);
+            
+                if (factory.State == CommunicationState.Faulted)
+                    factory.Abort();
+                channel = factory.CreateChannel();
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Error");
+
+            }
+        
+        }
+
+        public DataTable send_query_data(string cmd)
+        {
+             
+           try
+           {
+                Stream msg = channel.get_table_data(cmd);
+                MemoryStream memoryStream = new MemoryStream();
+                SoapFormatter streamFormatter = new SoapFormatter();
+
+                memoryStream.Position = 0;
+                DataTable dr = (DataTable)streamFormatter.Deserialize(msg);
+
+                if (dr.Columns.Count >0)
+                   return dr;
+            }
+           catch (Exception)
+           {
+                factory.Close();
+                Start(address);
+                System.Windows.Forms.MessageBox.Show("Can't retrieve Table, Ensure that the Server is up and Running!!", "Error");
+            }
+           return null;
+        }
+    }
+}
