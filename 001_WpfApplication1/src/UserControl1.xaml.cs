@@ -99,7 +99,7 @@ namespace WpfApplication1
             sr.value = textBox1.Text;
             preselrow.Add(sr);
             da.address = address;
-            DataTable lstable = da.format_query("SEARCHFILTER", comboBox1.Text, preselrow);
+            DataTable lstable = da.format_query("SEARCHFILTER", tablename, preselrow);
             fill_dataGrid(lstable);
             textBox1.Clear();
             comboBox2.IsEnabled = true;
