@@ -3,6 +3,7 @@ using System.Windows;
 using System.IO;
 using WCFserver;
 using System.Data;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
@@ -47,6 +48,7 @@ namespace WpfApplication1
                 Stream msg = channel.get_table_data(cmd);
                 MemoryStream memoryStream = new MemoryStream();
                 SoapFormatter streamFormatter = new SoapFormatter();
+                streamFormatter.Binder = new DataTableBinder();
 
                 memoryStream.Position = 0;
                 DataTable dr = (DataTable)streamFormatter.Deserialize(msg);
@@ -56,11 +58,24 @@ namespace WpfApplication1
             }
            catch (Exception)
            {
-                factory.Close();
+                if (factory != null)
+                    factory.Abort();
                 Start(address);
                 System.Windows.Forms.MessageBox.Show("Can't retrieve Table, Ensure that the Server is up and Running!!", "Error");
             }
            return null;
+        }
+    }
+
+    // lets the SoapFormatter make only what a serialized DataTable holds
+    class DataTableBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type type in new[] { typeof(DataTable), typeof(Version) })
+                if (type.FullName == typeName)
+                    return type;
+            throw new SerializationException("Unexpected type " + typeName);
         }
     }
 }
