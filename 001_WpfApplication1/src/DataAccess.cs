@@ -32,7 +32,7 @@ namespace WpfApplication1
         {
             
             tablename = '[' + (tablename ?? "").Replace("]", "]]") + ']';
-            if (!initclient)
+            if (!initclient || wccc.address != address)
                 init_wcf_client();
             string lstqry = null;
             
@@ -47,9 +47,9 @@ namespace WpfApplication1
                 lstqry = "delete from " + tablename + " where ";
                 int i;
                 for (i = 0; i < lstr.Count - 1; i++)
-                    lstqry += quote_name(lstr[i].headername) + "=" + quote_unquote(lstr[i]) + " and ";
+                    lstqry += quote_name(lstr[i].headername) + (lstr[i].value == null ? " is null" : "=" + quote_unquote(lstr[i])) + " and ";
 
-                lstqry += quote_name(lstr[i].headername) + "=" + quote_unquote(lstr[i]);
+                lstqry += quote_name(lstr[i].headername) + (lstr[i].value == null ? " is null" : "=" + quote_unquote(lstr[i]));
                 lstqry += ";select * from " + tablename;
             }
             if (ctrl_msg == "SEARCHFILTER")

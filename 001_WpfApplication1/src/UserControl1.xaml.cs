@@ -63,7 +63,8 @@ namespace WpfApplication1
                 selrow sr = new selrow();
                 sr.headername = dgrid1.Columns[i].Name;
                 sr.datatype = dgrid1[i, dgrid1.SelectedRows[0].Index].ValueType.ToString();
-                sr.value = dgrid1[i,dgrid1.SelectedRows[0].Index].Value.ToString();
+                object cell = dgrid1[i, dgrid1.SelectedRows[0].Index].Value;
+                sr.value = cell == DBNull.Value ? null : cell.ToString();
                 preselrow.Add(sr);
             }
 

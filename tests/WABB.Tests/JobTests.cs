@@ -40,10 +40,13 @@ namespace WABB.Tests
         }
 
         [Fact]
-        public void list_tables_gives_the_four_tables()
+        public void list_tables_gives_the_four_tables_of_the_server_connected_last()
         {
             DataTable names = query("GETDATABASETABLES", "", null);
             Assert.Equal(new[] { "customer", "developer", "project", "schedule" }, column(names, "name").OrderBy(n => n));
+
+            fixture.da.address = fixture.other_address;
+            Assert.Equal(0, fixture.da.format_query("GETDATABASETABLES", "", null).Rows.Count);
         }
 
         [Fact]
@@ -68,13 +71,13 @@ namespace WABB.Tests
         }
 
         [Fact]
-        public void delete_row_removes_the_selected_row_and_gives_back_the_rest()
+        public void delete_row_removes_the_selected_row_with_a_null_cell_and_gives_back_the_rest()
         {
             DataTable table = query("GETTABLEDATA", "customer", null);
             DataRow selected = table.Select("customer_name = 'Bob''s Bikes'")[0];
             List<selrow> preselrow = new List<selrow>();
             foreach (DataColumn col in table.Columns)
-                preselrow.Add(make_selrow(col.ColumnName, col.DataType.ToString(), selected[col].ToString()));
+                preselrow.Add(make_selrow(col.ColumnName, col.DataType.ToString(), selected[col] == DBNull.Value ? null : selected[col].ToString()));
 
             DataTable rest = query("DELETEROW", "customer", preselrow);
             Assert.Equal(new[] { "Acme", "Cyan" }, column(rest, "customer_name").OrderBy(n => n));
