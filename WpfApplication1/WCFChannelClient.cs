@@ -15,7 +15,7 @@ namespace WpfApplication1
 {
     public class WCFChannelClient
     {
-        private TcpChunkingBinding wsbinding;
+        private TcpChunkingBinding binding;
         private string _address;
         public string address { get { return _address; } set { _address = value; } }
         private IWABB channel;
@@ -24,9 +24,9 @@ namespace WpfApplication1
         {
           try
             {
-                wsbinding = new TcpChunkingBinding();
+                binding = new TcpChunkingBinding();
                 address = addr;
-                factory = new ChannelFactory<IWABB>(wsbinding, address);
+                factory = new ChannelFactory<IWABB>(binding, address);
             
                 if (factory.State == CommunicationState.Faulted)
                     factory.Abort();
@@ -46,15 +46,13 @@ namespace WpfApplication1
            try
            {
                 Stream msg = channel.get_table_data(cmd);
-                MemoryStream memoryStream = new MemoryStream();
                 SoapFormatter streamFormatter = new SoapFormatter();
                 streamFormatter.Binder = new DataTableBinder();
 
-                memoryStream.Position = 0;
-                DataTable dr = (DataTable)streamFormatter.Deserialize(msg);
+                DataTable table = (DataTable)streamFormatter.Deserialize(msg);
 
-                if (dr.Columns.Count >0)
-                   return dr;
+                if (table.Columns.Count >0)
+                   return table;
             }
            catch (Exception)
            {
