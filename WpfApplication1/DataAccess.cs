@@ -58,9 +58,7 @@ namespace WpfApplication1
                 lstqry += quote_name(lstr[0].headername) + " like " + quote_unquote_search(lstr[0]);
             }
 
-            DataTable mydata = wccc.send_query_data(lstqry);
-            
-            return mydata;
+            return wccc.send_query_data(lstqry);
 
         }
 

@@ -41,8 +41,8 @@ namespace WpfApplication1
 
         private void comboBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            string cmdstr = comboBox1.Items[comboBox1.SelectedIndex].ToString();
-            DataTable lstable = da.format_query("GETTABLEDATA", cmdstr,null);
+            string tablename = comboBox1.Items[comboBox1.SelectedIndex].ToString();
+            DataTable lstable = da.format_query("GETTABLEDATA", tablename,null);
             fill_dataGrid(lstable);
             comboBox2.IsEnabled = true;
             comboBox2.Items.Clear();
