@@ -14,7 +14,7 @@ namespace WABB.Tests
     {
         public string address;
         public string other_address;
-        // one DataAccess for every job, as UserControl1 holds one
+        // one DataAccess for every test, as UserControl1 holds one
         internal DataAccess da = new DataAccess();
         private string folder;
         private Process server;
@@ -70,7 +70,7 @@ namespace WABB.Tests
             Process server = Process.Start(start);
             if (server.StandardOutput.ReadLine() == null)
                 throw new InvalidOperationException("WCFserver.exe stopped before it listened");
-            address = "net.tcp://localhost" + ":" + port + "/IWABB";
+            address = "net.tcp://localhost:" + port + "/IWABB";
             return server;
         }
 

@@ -10,11 +10,11 @@ using Xunit;
 
 namespace WABB.Tests
 {
-    public class JobTests : IClassFixture<ServerFixture>
+    public class DataAccessTests : IClassFixture<ServerFixture>
     {
         private ServerFixture fixture;
 
-        public JobTests(ServerFixture fixture)
+        public DataAccessTests(ServerFixture fixture)
         {
             this.fixture = fixture;
         }
