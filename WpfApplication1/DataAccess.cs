@@ -47,9 +47,9 @@ namespace WpfApplication1
                 lstqry = "delete from " + tablename + " where ";
                 int i;
                 for (i = 0; i < lstr.Count - 1; i++)
-                    lstqry += quote_name(lstr[i].headername) + (lstr[i].value == null ? " is null" : "=" + quote_unquote(lstr[i])) + " and ";
+                    lstqry += quote_name(lstr[i].headername) + match_value(lstr[i]) + " and ";
 
-                lstqry += quote_name(lstr[i].headername) + (lstr[i].value == null ? " is null" : "=" + quote_unquote(lstr[i]));
+                lstqry += quote_name(lstr[i].headername) + match_value(lstr[i]);
                 lstqry += ";select * from " + tablename;
             }
             if (ctrl_msg == "SEARCHFILTER")
@@ -79,6 +79,11 @@ namespace WpfApplication1
                 return selrow.value;
             else
                 return '\'' + "%" + escape(selrow.value) + "%" + '\'';
+        }
+
+        private string match_value(selrow selrow)
+        {
+            return selrow.value == null ? " is null" : "=" + quote_unquote(selrow);
         }
 
         private string quote_unquote(selrow selrow)
